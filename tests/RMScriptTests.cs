@@ -16,6 +16,15 @@ public class RMScriptTests
 		return script.Log;
 	}
 
+	/// <summary>
+	/// Runs a non-co-op map and returns what it logged from its trigger on, after the settings and shared setup
+	/// </summary>
+	private static List<string> TriggerLines(bool isRepeat, bool isElite, bool isLegendary)
+	{
+		List<string> log = Run(isRepeat, isElite, isLegendary, false);
+		return log.GetRange(2, log.Count - 2);
+	}
+
 	[Fact]
 	public void LogsTheMapSettingsWithTheCoopPlayerOnlyOnCoopMaps()
 	{
@@ -53,11 +62,8 @@ public class RMScriptTests
 			"TriggerEffect_ModifyProtounit(2, Ce_WallGate, Hitpoints, 10500, Assign)"
 		};
 
-		List<string> legendary = Run(false, false, true, false);
-		List<string> legendaryAndElite = Run(false, true, true, false);
-
-		Assert.Equal(expected, legendary.GetRange(2, legendary.Count - 2));
-		Assert.Equal(expected, legendaryAndElite.GetRange(2, legendaryAndElite.Count - 2));
+		Assert.Equal(expected, TriggerLines(false, false, true));
+		Assert.Equal(expected, TriggerLines(false, true, true));
 	}
 
 	[Fact]
@@ -75,9 +81,7 @@ public class RMScriptTests
 			"TriggerEffect_ModifyProtounit(2, Ce_WallGate, Hitpoints, 5000, Assign)"
 		};
 
-		List<string> log = Run(false, true, false, false);
-
-		Assert.Equal(expected, log.GetRange(2, log.Count - 2));
+		Assert.Equal(expected, TriggerLines(false, true, false));
 	}
 
 	[Fact]
@@ -90,10 +94,7 @@ public class RMScriptTests
 			"TriggerEffect_ModifyProtounit(2, Ce_Bldg_Fortress, Hitpoints, 10450, Assign)"
 		};
 
-		List<string> regular = Run(false, false, false, false);
-		List<string> repeat = Run(true, false, false, false);
-
-		Assert.Equal(expected, regular.GetRange(2, regular.Count - 2));
-		Assert.Equal(expected, repeat.GetRange(2, repeat.Count - 2));
+		Assert.Equal(expected, TriggerLines(false, false, false));
+		Assert.Equal(expected, TriggerLines(true, false, false));
 	}
 }
