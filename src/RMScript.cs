@@ -19,9 +19,6 @@ public partial class RMScript : RandomMap
 	// live in a particular region type
 	public Dictionary<TerrainPickerRegionType, AnimalCollective> animalList = new Dictionary<TerrainPickerRegionType, AnimalCollective>();
 
-	/// <summary>
-	/// The trailing text after the comment marker is kept exactly as written in the original.
-	/// </summary>
 	private Class playerGroupingClass = new Class("player Grouping");	//	makesPlayerStart
 
 	private string m_PopupTextResourceBonus = "{61954}";        // Resource bonus based on game settings
@@ -84,9 +81,6 @@ public partial class RMScript : RandomMap
     /// Resources that change based upon player level
     /// </summary>
     private int _gtCurrentTrackingIndex = 1001;         // This triggers the pop ups when the player level changes
-    /// <summary>
-    /// The GT settings below are not read in this method.
-    /// </summary>
     private readonly int _gtLevelsPerTier = 5;
     private readonly int _gtMaxPlayerLevel = 40;
     /// <summary>
